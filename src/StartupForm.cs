@@ -847,6 +847,41 @@ namespace LilithPort
         {
 			LilithPort.Module1.exit(0);
         }
+
+        /// <summary>
+        /// Fills the name box and the listen port from the saved launch settings, when there are
+        /// any; the Shown handler then sets the buttons for that name.
+        /// </summary>
+        private void StartupForm_Load(System.Object sender, System.EventArgs e)
+        {
+            if (LilithPort.Module1.LoadSettings())
+            {
+                textBoxName.Text = LilithPort.Module1.PlayerName;
+                numericUpDownOpenPort.Value = LilithPort.Module1.ListenPort;
+            }
+        }
+
+        private void buttonOK_Click(System.Object sender, System.EventArgs e)
+        {
+            saveAndLaunch();
+        }
+
+        private void buttonCancel_Click(System.Object sender, System.EventArgs e)
+        {
+            saveAndLaunch();
+        }
+
+        /// <summary>
+        /// Saves the name as it stands and the listen port, then closes the form ready to launch.
+        /// The pressed button's DialogResult tells Main whether to launch online or offline.
+        /// </summary>
+        private void saveAndLaunch()
+        {
+            LilithPort.Module1.SaveSettings(textBoxName.Text, numericUpDownOpenPort.Value);
+            ReadyToLaunch = true;
+            Close();
+        }
+
         /// <summary>
         /// Closing the form in any way calls Module1.exit(0) unless ReadyToLaunch is true. The
         /// Shown handler resets it to false every time the form appears.
@@ -950,6 +985,11 @@ namespace LilithPort
             if (textBoxName.Text == ""){
                 restorePlaybutton();
             }
+        }
+
+        private void textBoxName_KeyDown(object sender, KeyEventArgs e)
+        {
+
         }
 
         private void textBoxName_KeyUp(object sender, KeyEventArgs e)
@@ -1086,7 +1126,8 @@ namespace LilithPort
             if (this.textBoxName.Text == "")
             {
                 this.FocusLost(); //restore the placeholder if the name field is empty
-                this.Focus(); //return focus to a neutral point
+                panelBoxProfile.Focus(); //return focus to a neutral point
+                restorePlaybutton();
             }
             PortButton();
         }
