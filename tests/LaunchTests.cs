@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -51,7 +50,7 @@ namespace LilithPort
             string output = RunMain(() =>
             {
                 Click("textBoxName");
-                ClickAt(Find<Panel>("panelBoxProfile"), new System.Drawing.Point(60, 20));
+                ClickPanel();
                 Click("buttonCancel");
             });
             Assert.Equal("Launching offline: player Enter player name, listen port 7500\n", output);
@@ -77,7 +76,7 @@ namespace LilithPort
                     // the program ends.
                     for (int tries = 0; tries < 30 && !program.HasExited; tries++)
                     {
-                        Run("wmctrl -c Welcome");
+                        Process.Start("wmctrl", "-c Welcome").WaitForExit();
                         program.WaitForExit(1000);
                     }
                     Assert.True(program.HasExited);
@@ -91,21 +90,6 @@ namespace LilithPort
                 windowManager.WaitForExit();
             }
             Assert.False(File.Exists(SettingsPath));
-        }
-
-        private static string Run(string command)
-        {
-            string[] words = command.Split(new char[] { ' ' }, 2);
-            ProcessStartInfo start = new ProcessStartInfo(words[0], words[1]);
-            start.UseShellExecute = false;
-            start.RedirectStandardOutput = true;
-            start.RedirectStandardError = true;
-            using (Process process = Process.Start(start))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return output;
-            }
         }
 
         [Fact]

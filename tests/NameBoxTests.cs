@@ -10,8 +10,6 @@ namespace LilithPort
     /// </summary>
     public class NameBoxTests : WindowTest
     {
-        private static readonly Point PanelSpot = new Point(60, 20);
-
         [Fact]
         public void TypingANameLowersItAndEnablesTheLaunch()
         {
@@ -83,7 +81,7 @@ namespace LilithPort
             RunMain(() =>
             {
                 Click("textBoxName");
-                ClickAt(Find<Panel>("panelBoxProfile"), PanelSpot);
+                ClickPanel();
                 AssertPlaceholder();
             });
         }

@@ -74,6 +74,14 @@ namespace LilithPort
             ClickAt(Form, Background);
         }
 
+        /// <summary>
+        /// A click on the name panel, left of the name box.
+        /// </summary>
+        protected void ClickPanel()
+        {
+            ClickAt(Find<Panel>("panelBoxProfile"), new Point(60, 20));
+        }
+
         protected void Type(string text)
         {
             Xdotool("type " + text);
@@ -137,7 +145,7 @@ namespace LilithPort
 
         private static string Pointer(Control control, Point point)
         {
-            Point screen = control.PointToScreen(point);
+            Point screen = (Point)control.Invoke(new Func<Point>(() => control.PointToScreen(point)));
             return "mousemove " + screen.X + " " + screen.Y;
         }
 
@@ -145,6 +153,7 @@ namespace LilithPort
         {
             Process.Start("xdotool", arguments).WaitForExit();
             Thread.Sleep(400);
+            // Mono's message box keeps its text in the field msgbox_text.
             foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
                 FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
