@@ -95,7 +95,7 @@ namespace LilithPort
         [Fact]
         public void ComeBackFillsTheSavedNameAndListenPort()
         {
-            Save("bob", 8123);
+            Module1.SaveSettings("bob", 8123);
             RunMain(() =>
             {
                 Assert.Equal("bob", Find<TextBox>("textBoxName").Text);
@@ -108,7 +108,7 @@ namespace LilithPort
         [Fact]
         public void ComeBackAfterOfflineModeGivesThePlaceholderAndPlayButton()
         {
-            Save("Offline Mode", 7500);
+            Module1.SaveSettings("Offline Mode", 7500);
             RunMain(() =>
             {
                 Assert.Equal("Enter player name", Find<TextBox>("textBoxName").Text);

@@ -92,7 +92,7 @@ namespace LilithPort
         [Fact]
         public void FormClickWithAnEmptyBoxPutsBackThePlaceholderAndPlayButton()
         {
-            Save("", 7500);
+            Module1.SaveSettings("", 7500);
             RunMain(() =>
             {
                 ClickBackground();

@@ -37,11 +37,6 @@ namespace LilithPort
             File.Delete(SettingsPath);
         }
 
-        protected static void Save(string name, int port)
-        {
-            File.WriteAllLines(SettingsPath, new string[] { "name=" + name, "port=" + port });
-        }
-
         protected T Find<T>(string name) where T : Control
         {
             return (T)Form.Controls.Find(name, true)[0];
