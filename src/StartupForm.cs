@@ -49,6 +49,10 @@ namespace LilithPort
         /// whether closing ends the program.
         /// </summary>
         private static bool ReadyToLaunch;
+        /// <summary>
+        /// The name as textnotallowed last checked it.
+        /// </summary>
+        private string checkedName;
 
         /// <summary>
         /// If building the controls throws, the half-built form is disposed before the exception
@@ -601,13 +605,19 @@ namespace LilithPort
         /// <summary>
         /// Shows a warning for the first rule the name breaks, checked in the order spaces,
         /// symbols, digits, listed words, length. It does not change the text or block the OK
-        /// button.
+        /// button. A name unchanged since the last check is not checked again, so a key or click
+        /// that leaves it as it is, such as the key that closes a warning, brings no warning back.
         /// </summary>
         private void textnotallowed()
         {
             // Typed letters arrive lowercase from here on, so the word list below only needs
             // lowercase entries.
             textBoxName.CharacterCasing = CharacterCasing.Lower;
+            if (textBoxName.Text == checkedName)
+            {
+                return;
+            }
+            checkedName = textBoxName.Text;
 
             // The placeholder contains spaces, so without this exclusion it would trip the space
             // warning.
@@ -901,12 +911,13 @@ namespace LilithPort
         }
 
         /// <summary>
-        /// Any non-empty text is cleared on focus, including a name already typed. The placeholder
-        /// has to be restored elsewhere when the box is left empty.
+        /// The placeholder or "Offline Mode" is cleared on focus; a name already typed stays. The
+        /// placeholder has to be restored elsewhere when the box is left empty.
         /// </summary>
         private void textBoxName_GotFocus(System.Object sender, System.EventArgs e)
         {
-            if (this.textBoxName.Text != "")
+            if (this.textBoxName.Text == "Enter Player Name" || this.textBoxName.Text == "Enter player name"
+                || this.textBoxName.Text == "Offline Mode")
             {
                 this.textBoxName.ForeColor = System.Drawing.Color.Black;
 

@@ -24,6 +24,9 @@ namespace LilithPort
                 Assert.True(Find<Button>("buttonOK").Enabled);
                 Assert.True(Find<Button>("buttonOpenPort").Enabled);
                 Assert.Equal(PlayPlace, Find<Button>("buttonFake").Location);
+                ClickBackground();
+                Click("textBoxName");
+                Assert.Equal("bob", box.Text);
             });
         }
 
@@ -42,8 +45,8 @@ namespace LilithPort
             RunMain(() =>
             {
                 TextBox box = Find<TextBox>("textBoxName");
-                // After a warning the box is out of focus, and focusing it clears it: each name is
-                // put in after the box has the focus again.
+                // After a warning the box is out of focus: each name is put in after the box has
+                // the focus again.
                 foreach (string[] name in names)
                 {
                     OnWindow(() =>
@@ -58,6 +61,14 @@ namespace LilithPort
                 }
                 OnWindow(() => box.Text = "bob1");
                 Click("textBoxName");
+                Assert.Equal(new string[] { "Error: No numbers or digits are allowed.\n" }, Messages);
+                // A name already warned of is not warned of again when the box is clicked or a key
+                // leaves it as it is; a further letter warns once.
+                Messages.Clear();
+                Click("textBoxName");
+                Key("End");
+                Assert.Empty(Messages);
+                Type("x");
                 Assert.Equal(new string[] { "Error: No numbers or digits are allowed.\n" }, Messages);
             });
         }
