@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using LilithPort;
 
 namespace LilithPort
@@ -74,7 +73,7 @@ namespace LilithPort
         /// <summary>
         /// Releases the designer's component container; it may be null if nothing was added to it.
         /// </summary>
-        private void onx()
+        private void disposeComponents()
         {
             if (this.components != null)
             {
@@ -1163,17 +1162,17 @@ namespace LilithPort
 
         
         /// <summary>
-        /// When A_0 is true, the components container is released first. The finally block makes
-        /// base disposal run even if that throws.
+        /// When disposing is true, the components container is released first. The finally block
+        /// makes base disposal run even if that throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
-                    this.onx();
+                    this.disposeComponents();
                 }
                 finally
                 {
