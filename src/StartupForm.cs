@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using System.Runtime.ExceptionServices;
-using LilithPort;
 
 namespace LilithPort
 {
@@ -854,7 +853,7 @@ namespace LilithPort
 
         private void buttonEnd_Click(System.Object sender, System.EventArgs e)
         {
-			LilithPort.Module1.exit(0);
+            Module1.exit(0);
         }
 
         /// <summary>
@@ -863,10 +862,10 @@ namespace LilithPort
         /// </summary>
         private void StartupForm_Load(System.Object sender, System.EventArgs e)
         {
-            if (LilithPort.Module1.LoadSettings())
+            if (Module1.LoadSettings())
             {
-                textBoxName.Text = LilithPort.Module1.PlayerName;
-                numericUpDownOpenPort.Value = LilithPort.Module1.ListenPort;
+                textBoxName.Text = Module1.PlayerName;
+                numericUpDownOpenPort.Value = Module1.ListenPort;
             }
         }
 
@@ -886,7 +885,7 @@ namespace LilithPort
         /// </summary>
         private void saveAndLaunch()
         {
-            LilithPort.Module1.SaveSettings(textBoxName.Text, numericUpDownOpenPort.Value);
+            Module1.SaveSettings(textBoxName.Text, numericUpDownOpenPort.Value);
             ReadyToLaunch = true;
             Close();
         }
@@ -897,10 +896,9 @@ namespace LilithPort
         /// </summary>
         private void StartupForm_FormClosing(System.Object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            bool ready = true;
-		    if (LilithPort.StartupForm.ReadyToLaunch != ready)
-		    {
-			    LilithPort.Module1.exit(0);
+            if (!ReadyToLaunch)
+            {
+                Module1.exit(0);
             }
         }
 
