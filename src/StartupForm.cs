@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Resources;
 using System.Runtime.ExceptionServices;
 
 namespace LilithPort
@@ -1183,12 +1182,5 @@ namespace LilithPort
             }
 
         }
-
-        static StartupForm()
-        {
-        }
-
-
-
     }
 }
